@@ -20,6 +20,7 @@ namespace Checksums
             Crc32 crc32 = new Crc32();
             uint crc = crc32.Compute(0, Bytes("1234"), 4);
             Assert.Equal(0xCBF43926U, crc32.Compute(crc, Bytes("56789"), 5));
+            Assert.Equal(0xCBF43926U, crc32.Compute(0xCBF43926U, new byte[0], 0));
         }
     }
 }

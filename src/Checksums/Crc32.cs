@@ -33,8 +33,6 @@ namespace Checksums
         }
         public uint Compute(uint crc, byte[] data, uint length)
         {
-            // An empty buffer returns 0, not the incoming crc.
-            if (data.Length == 0) return 0;
             BuildTable();
             // Inverting on entry and exit lets a previous result be passed back as crc to continue
             // over the next block. length must not exceed data.Length.
