@@ -5,6 +5,7 @@ namespace Encodings {
 
     public class Base64EncoderTests {
         [Theory]
+        [InlineData("", "")]
         [InlineData("f", "Zg==")]
         [InlineData("fo", "Zm8=")]
         [InlineData("foobar", "Zm9vYmFy")]

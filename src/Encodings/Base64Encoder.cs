@@ -14,11 +14,11 @@ namespace Encodings {
             int remaining;
             int offset = 0;
             uint group;
-            string result = null;
+            string result = "";
             if (data == null)
                 throw new ArgumentNullException();
             // Each pass takes three bytes and emits four characters. length must not exceed
-            // data.Length, and a length of zero or less returns null.
+            // data.Length, and a length of zero or less returns the empty string.
             for (remaining = length; remaining > 0; remaining -= 3) {
                 if (remaining >= 3) {
                     group = (((uint)data[offset]) << 16) | (((uint)data[offset + 1]) << 8) | (uint)data[offset + 2];
