@@ -1,7 +1,5 @@
 namespace Checksums
 {
-    using System;
-
     public class Crc32
     {
         private uint[] table = new uint[256];
@@ -23,7 +21,7 @@ namespace Checksums
             {
                 entry = (uint)index;
                 for (bit = 0; bit < 8; bit++)
-                    if (Convert.ToBoolean((int)(entry & 1)))
+                    if ((entry & 1) != 0)
                         entry = polynomial ^ (entry >> 1);
                     else
                         entry >>= 1;
