@@ -21,13 +21,13 @@ namespace Encodings {
             // data.Length, and a length of zero or less returns the empty string.
             for (remaining = length; remaining > 0; remaining -= 3) {
                 if (remaining >= 3) {
-                    group = (((uint)data[offset]) << 16) | (((uint)data[offset + 1]) << 8) | (uint)data[offset + 2];
+                    group = (((uint)data[offset]) << 16) | (((uint)data[offset + 1]) << 8) | data[offset + 2];
                     result += EncodeChar(group >> 18);
                     result += EncodeChar(group >> 12);
                     result += EncodeChar(group >> 6);
                     result += EncodeChar(group);
                 } else {
-                    group = (uint)data[offset];
+                    group = data[offset];
                     group <<= 16;
                     if (remaining == 2)
                         group |= (uint)data[offset + 1] << 8;
